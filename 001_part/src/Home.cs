@@ -96,18 +96,18 @@ public class Home : MonoBehaviour {
 		myLabelStyle3.alignment = TextAnchor.MiddleCenter;
 		myLabelStyle3.fontStyle = FontStyle.BoldAndItalic;
 		myLabelStyle3.normal.textColor = Color.red;
-		if (language != 0 && language != 1) {
+		if (language != 1 && language != 2) {
 			GUI.DrawTexture(new Rect (0, 0, Screen.width, Screen.height), menuTexture);
 			GUI.Label(new Rect(0,Screen.height/128*32,Screen.width,Screen.height/128*20),"choose language",myLabelStyle);
 			if (GUI.Button(new Rect(Screen.width/80*15,Screen.height/128*64,Screen.width/80*20,Screen.height/128*20),"",myButtonStyle)){
-				PlayerPrefs.SetInt("Language",0);
-				language = 0;
-			}
-			if (GUI.Button(new Rect(Screen.width/80*45,Screen.height/128*64,Screen.width/80*20,Screen.height/128*20),"",myButtonStyle1)){
 				PlayerPrefs.SetInt("Language",1);
 				language = 1;
 			}
-		}else if (language == 0 || language == 1){
+			if (GUI.Button(new Rect(Screen.width/80*45,Screen.height/128*64,Screen.width/80*20,Screen.height/128*20),"",myButtonStyle1)){
+				PlayerPrefs.SetInt("Language",2);
+				language = 2;
+			}
+		}else if (language == 1 || language == 2){
 			if (!options){
 				string[] menuButtonValues = {"OYNA", "PLAY"};
 				GUI.Label(new Rect(0,Screen.height/128*16,Screen.width,Screen.height/128*20),"find",myLabelStyle9);
@@ -125,7 +125,7 @@ public class Home : MonoBehaviour {
 				myButtonStylePlay.fontSize = Screen.width/16;
 				myButtonStylePlay.fontStyle = FontStyle.Bold;
 				myButtonStylePlay.alignment = TextAnchor.MiddleCenter;
-				if (GUI.Button(new Rect(Screen.width/80*25,Screen.height/128*80,Screen.width/80*30,Screen.height/128*15),menuButtonValues[language],myButtonStylePlay)){
+				if (GUI.Button(new Rect(Screen.width/80*25,Screen.height/128*80,Screen.width/80*30,Screen.height/128*15),menuButtonValues[language - 1],myButtonStylePlay)){
 					Application.LoadLevel(2);
 					Time.timeScale = 1;
 				}
@@ -141,13 +141,13 @@ public class Home : MonoBehaviour {
 		if (options){
 			GUI.Label(new Rect(0,Screen.height/128*36,Screen.width,Screen.height/128*20),"change language",myLabelStyle10);
 			if (GUI.Button(new Rect(Screen.width/80*15,Screen.height/128*64,Screen.width/80*20,Screen.height/128*20),"",myButtonStyle)){
-				PlayerPrefs.SetInt("Language",0);
-				language = 0;
+				PlayerPrefs.SetInt("Language",1);
+				language = 1;
 				options = false;
 			}
 			if (GUI.Button(new Rect(Screen.width/80*45,Screen.height/128*64,Screen.width/80*20,Screen.height/128*20),"",myButtonStyle1)){
-				PlayerPrefs.SetInt("Language",1);
-				language = 1;
+				PlayerPrefs.SetInt("Language",2);
+				language = 2;
 				options = false;
 			}
 		}
