@@ -47,7 +47,7 @@ namespace UnityEngine {
 			}
 		}
 
-		/// <summary>A tap at (x, y) goes to the first GUI.Button of the next frame whose rect holds it.</summary>
+		/// <summary>Runs one frame, in which a tap at (x, y) goes to the first GUI.Button whose rect holds it.</summary>
 		public static void Tap (float x, float y) {
 			GUI.tapped = true;
 			GUI.tapX = x;
