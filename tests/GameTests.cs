@@ -50,6 +50,7 @@ public class GameTests : Scenes {
 		Assert.Null(Shown("Button", "retry"));
 		Engine.Wait(0.5f);
 		Assert.NotNull(Shown("Button", "retry"));
+		Assert.Single(BannerClient.created);
 		Assert.Equal("LEADERBOARD_ID 1", Assert.Single(Social.scores).ToString());
 	}
 
@@ -89,6 +90,7 @@ public class GameTests : Scenes {
 		Begin(2);
 		game_C2 game = Behaviour<game_C2>();
 		Assert.NotNull(Shown("DrawTexture", "hintEN"));
+		Tap(game.trueButton);
 		Tap(game.trueButton);
 		Assert.Equal(1, game.score);
 		Assert.NotNull(Shown("DrawTexture", "trueTexture"));

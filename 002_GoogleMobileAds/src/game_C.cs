@@ -393,7 +393,7 @@ public class game_C : MonoBehaviour {
 
 			// KOR TUS
 			if (gameOver == false) {
-				if (GUI.Button (new Rect (a, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), trueButton, myButtonStyleBlack)) {
+				if (GUI.Button (new Rect (a, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), trueButton, myButtonStyleBlack) && timerstart == false) {
 					score += 1;
 					gameStart = true;
 					timerstart = true;
@@ -411,16 +411,15 @@ public class game_C : MonoBehaviour {
 			}
 
 		} else if (gameOver == true ) {
-			BannerView bannerView = new BannerView(
-			"ca-app-pub-0000000000000000/0000000000",
-			AdSize.Banner,
-			AdPosition.Top);
-			AdRequest request = new AdRequest.Builder()
-				.Build();
-			bannerView.LoadAd(request);
-
-
 			if (!_adAvailable) {
+				BannerView bannerView = new BannerView(
+				"ca-app-pub-0000000000000000/0000000000",
+				AdSize.Banner,
+				AdPosition.Top);
+				AdRequest request = new AdRequest.Builder()
+					.Build();
+				bannerView.LoadAd(request);
+
 
 				Social.ReportScore(score, "LEADERBOARD_ID", success => {
 					return;

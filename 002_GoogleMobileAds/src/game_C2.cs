@@ -429,9 +429,10 @@ public class game_C2 : MonoBehaviour {
 		// Time bar. Before the first tap, gameTimer 5 over timeleft 3 makes sizeX wider than the
 		// screen, so the bar fills the whole top edge.
 		GUI.DrawTexture(new Rect(0,0,sizeX,Screen.height / 128 * 3), darkTexture);
-		// Taps on the correct button count only while no wrong answer has been given.
+		// Taps on the correct button count only while no wrong answer has been given, and once a
+		// round: not again during the pause after a correct tap.
 		if (GUI.Button(new Rect(a,Screen.height / 128 * 89,Screen.width / 80 * 40,Screen.height / 128 * 40), trueButton,mybutton)){
-			if (falseAns == false){
+			if (falseAns == false && timerstart == false){
 				score++;
 				gameStart = true;
 				timerstart = true;
