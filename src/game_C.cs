@@ -163,48 +163,48 @@ public class game_C : MonoBehaviour {
 
 		resultFontHUD.font = fontZekton;
 		resultFontHUD.normal.textColor = result;
-		GUIStyle scOreçFontHUD = new GUIStyle (GUI.skin.label);
-		scOreçFontHUD.fontSize = Screen.height / 6;
-		scOreçFontHUD.alignment = TextAnchor.MiddleCenter;
-		scOreçFontHUD.font = fontZekton;
-		scOreçFontHUD.fontStyle = FontStyle.Bold;
-		scOreçFontHUD.normal.textColor = Color.black;
-		GUIStyle scOreçFontHUDb = new GUIStyle (GUI.skin.label);
-		scOreçFontHUDb.fontSize = Screen.height / 16;
-		scOreçFontHUDb.alignment = TextAnchor.MiddleRight;
-		scOreçFontHUDb.font = fontZekton;
-		scOreçFontHUDb.fontStyle = FontStyle.Bold;
-		scOreçFontHUDb.normal.textColor = Color.black;
-		GUIStyle scOreçFontHUDc = new GUIStyle (GUI.skin.label);
-		scOreçFontHUDc.fontSize = Screen.height / 16;
-		scOreçFontHUDc.alignment = TextAnchor.MiddleLeft;
-		scOreçFontHUDc.font = fontZekton;
-		scOreçFontHUDc.fontStyle = FontStyle.Bold;
-		scOreçFontHUDc.normal.textColor = Color.black;
-		GUIStyle scOreçFontHUD2 = new GUIStyle (GUI.skin.label);
-		scOreçFontHUD2.fontSize = Screen.height / 16;
-		scOreçFontHUD2.alignment = TextAnchor.MiddleCenter;
-		scOreçFontHUD2.font = fontZekton;
-		scOreçFontHUD2.fontStyle = FontStyle.Bold;
-		scOreçFontHUD2.normal.textColor = result;
-		GUIStyle scOreçFontHUD0 = new GUIStyle (GUI.skin.label);
-		scOreçFontHUD0.fontSize = Screen.height / 6;
-		scOreçFontHUD0.alignment = TextAnchor.MiddleCenter;
-		scOreçFontHUD0.font =fontZekton; 
-		scOreçFontHUD0.fontStyle = FontStyle.Bold;
-		scOreçFontHUD0.normal.textColor = Color.black;
+		GUIStyle scoreCountFontHUD = new GUIStyle (GUI.skin.label);
+		scoreCountFontHUD.fontSize = Screen.height / 6;
+		scoreCountFontHUD.alignment = TextAnchor.MiddleCenter;
+		scoreCountFontHUD.font = fontZekton;
+		scoreCountFontHUD.fontStyle = FontStyle.Bold;
+		scoreCountFontHUD.normal.textColor = Color.black;
+		GUIStyle timeleftFontHUD = new GUIStyle (GUI.skin.label);
+		timeleftFontHUD.fontSize = Screen.height / 16;
+		timeleftFontHUD.alignment = TextAnchor.MiddleRight;
+		timeleftFontHUD.font = fontZekton;
+		timeleftFontHUD.fontStyle = FontStyle.Bold;
+		timeleftFontHUD.normal.textColor = Color.black;
+		GUIStyle zeroSecondsFontHUD = new GUIStyle (GUI.skin.label);
+		zeroSecondsFontHUD.fontSize = Screen.height / 16;
+		zeroSecondsFontHUD.alignment = TextAnchor.MiddleLeft;
+		zeroSecondsFontHUD.font = fontZekton;
+		zeroSecondsFontHUD.fontStyle = FontStyle.Bold;
+		zeroSecondsFontHUD.normal.textColor = Color.black;
+		GUIStyle gameOverFontHUD = new GUIStyle (GUI.skin.label);
+		gameOverFontHUD.fontSize = Screen.height / 16;
+		gameOverFontHUD.alignment = TextAnchor.MiddleCenter;
+		gameOverFontHUD.font = fontZekton;
+		gameOverFontHUD.fontStyle = FontStyle.Bold;
+		gameOverFontHUD.normal.textColor = result;
+		GUIStyle gameOverScoreFontHUD = new GUIStyle (GUI.skin.label);
+		gameOverScoreFontHUD.fontSize = Screen.height / 6;
+		gameOverScoreFontHUD.alignment = TextAnchor.MiddleCenter;
+		gameOverScoreFontHUD.font =fontZekton; 
+		gameOverScoreFontHUD.fontStyle = FontStyle.Bold;
+		gameOverScoreFontHUD.normal.textColor = Color.black;
 
-		GUIStyle highÇScoreg = new GUIStyle (GUI.skin.label);
-		highÇScoreg.fontSize = Screen.height / 18;
-		highÇScoreg.alignment = TextAnchor.MiddleCenter;
-		highÇScoreg.font = fontZekton;
-		highÇScoreg.fontStyle = FontStyle.Bold;
-		highÇScoreg.normal.textColor = Color.gray;
-		GUIStyle highçScore = new GUIStyle (GUI.skin.label);
-		highçScore.fontSize = Screen.height / 24;
-		highçScore.alignment = TextAnchor.MiddleRight;
-		highçScore.fontStyle = FontStyle.Bold;
-		highçScore.font = fontZekton;
+		GUIStyle highScoreFontHUD = new GUIStyle (GUI.skin.label);
+		highScoreFontHUD.fontSize = Screen.height / 18;
+		highScoreFontHUD.alignment = TextAnchor.MiddleCenter;
+		highScoreFontHUD.font = fontZekton;
+		highScoreFontHUD.fontStyle = FontStyle.Bold;
+		highScoreFontHUD.normal.textColor = Color.gray;
+		GUIStyle highScoreRightFontHUD = new GUIStyle (GUI.skin.label);
+		highScoreRightFontHUD.fontSize = Screen.height / 24;
+		highScoreRightFontHUD.alignment = TextAnchor.MiddleRight;
+		highScoreRightFontHUD.fontStyle = FontStyle.Bold;
+		highScoreRightFontHUD.font = fontZekton;
 		GUIStyle posScorec = new GUIStyle (GUI.skin.label);
 		posScorec.fontSize = Screen.height / 26;
 		posScorec.alignment = TextAnchor.MiddleLeft;
@@ -385,9 +385,9 @@ public class game_C : MonoBehaviour {
 			}
 			// HUD
 			GUI.Label (new Rect (0, Screen.height/128*40, Screen.width, Screen.height/128*40), ""+result2, resultFontHUD);
-			GUI.Label (new Rect (0, Screen.height/128*5, Screen.width-Screen.width/80, Screen.height/128*10), timeleft + " s", scOreçFontHUDb);
-			GUI.Label (new Rect (Screen.width/80, Screen.height/128*5, Screen.width, Screen.height/128*10), "0 s", scOreçFontHUDc); 
-			GUI.Label (new Rect (0, Screen.height/128*10, Screen.width, Screen.height/128*40), ""+score, scOreçFontHUD);
+			GUI.Label (new Rect (0, Screen.height/128*5, Screen.width-Screen.width/80, Screen.height/128*10), timeleft + " s", timeleftFontHUD);
+			GUI.Label (new Rect (Screen.width/80, Screen.height/128*5, Screen.width, Screen.height/128*10), "0 s", zeroSecondsFontHUD); 
+			GUI.Label (new Rect (0, Screen.height/128*10, Screen.width, Screen.height/128*40), ""+score, scoreCountFontHUD);
 			GUI.DrawTexture(new Rect(0, Screen.height/128*88, Screen.width, Screen.height/128*40), butArea);
 			GUI.DrawTexture(new Rect(0, 0, sizeX, Screen.height/128*3), darkTexture);
 
@@ -431,7 +431,7 @@ public class game_C : MonoBehaviour {
 			GUI.skin = mySkin2;
 			if (score >= highScore) {
 				PlayerPrefs.SetInt ("HighScore", score);
-				scOreçFontHUD0.normal.textColor = Color.yellow;
+				gameOverScoreFontHUD.normal.textColor = Color.yellow;
 				highScore = score;
 			}
 			string[] score2 = { "skor", "score" };
@@ -439,12 +439,12 @@ public class game_C : MonoBehaviour {
 			string[] retry = { "tekrar", "retry" };
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), arkaTexture);
 					
-			GUI.Label (new Rect (0, Screen.height/128*10, Screen.width, Screen.height/128*20), "game over", scOreçFontHUD2);
-			GUI.Label (new Rect (0, Screen.height/128*30, Screen.width, Screen.height/128*20), score2[language -1], scOreçFontHUD0);
-			GUI.Label (new Rect (0, Screen.height/128*47, Screen.width, Screen.height/128*20), "" + score, scOreçFontHUD0);
+			GUI.Label (new Rect (0, Screen.height/128*10, Screen.width, Screen.height/128*20), "game over", gameOverFontHUD);
+			GUI.Label (new Rect (0, Screen.height/128*30, Screen.width, Screen.height/128*20), score2[language -1], gameOverScoreFontHUD);
+			GUI.Label (new Rect (0, Screen.height/128*47, Screen.width, Screen.height/128*20), "" + score, gameOverScoreFontHUD);
 
-			GUI.Label (new Rect (0, Screen.height/128*65, Screen.width, Screen.height/128*20), highScore2[ language  -1], highÇScoreg);
-			GUI.Label (new Rect (0, Screen.height/128*72, Screen.width, Screen.height/128*20), "" + highScore, highÇScoreg);
+			GUI.Label (new Rect (0, Screen.height/128*65, Screen.width, Screen.height/128*20), highScore2[ language  -1], highScoreFontHUD);
+			GUI.Label (new Rect (0, Screen.height/128*72, Screen.width, Screen.height/128*20), "" + highScore, highScoreFontHUD);
 			if (timerOver <= 0) {
 				if (GUI.Button (new Rect (Screen.width/80*20, Screen.height/128*90, Screen.width/80*40, Screen.height/128*15), retry[language -1], myButtonStyleGray)) {
 					Application.LoadLevel (1);
