@@ -124,18 +124,18 @@ public class game_C : MonoBehaviour {
 		GUIStyle myButtonStyle = new GUIStyle (GUI.skin.button);
 		myButtonStyle.fontSize = Screen.width / 50;
 		myButtonStyle.font = fontZekton;
-		GUIStyle myButtonStyleBlack = new GUIStyle (GUI.skin.button);
-		myButtonStyleBlack.fontSize = Screen.width / 12;
-		myButtonStyleBlack.fontStyle = FontStyle.Bold;
-		myButtonStyleBlack.alignment = TextAnchor.MiddleCenter;
-		myButtonStyleBlack.normal.textColor = result3;
-		myButtonStyleBlack.font = fontZekton2;
-		GUIStyle myButtonStyleYellow = new GUIStyle (GUI.skin.button);
-		myButtonStyleYellow.fontSize = Screen.width / 12;
-		myButtonStyleYellow.fontStyle = FontStyle.Bold;
-		myButtonStyleYellow.alignment = TextAnchor.MiddleCenter;
-		myButtonStyleYellow.normal.textColor = result0;
-		myButtonStyleYellow.font = fontZekton2;
+		GUIStyle myButtonStyleTrue = new GUIStyle (GUI.skin.button);
+		myButtonStyleTrue.fontSize = Screen.width / 12;
+		myButtonStyleTrue.fontStyle = FontStyle.Bold;
+		myButtonStyleTrue.alignment = TextAnchor.MiddleCenter;
+		myButtonStyleTrue.normal.textColor = result3;
+		myButtonStyleTrue.font = fontZekton2;
+		GUIStyle myButtonStyleFalse = new GUIStyle (GUI.skin.button);
+		myButtonStyleFalse.fontSize = Screen.width / 12;
+		myButtonStyleFalse.fontStyle = FontStyle.Bold;
+		myButtonStyleFalse.alignment = TextAnchor.MiddleCenter;
+		myButtonStyleFalse.normal.textColor = result0;
+		myButtonStyleFalse.font = fontZekton2;
 		GUIStyle myButtonStyleBlue = new GUIStyle (GUI.skin.button);
 		myButtonStyleBlue.fontSize = Screen.width / 12;
 		myButtonStyleBlue.fontStyle = FontStyle.Bold;
@@ -393,7 +393,7 @@ public class game_C : MonoBehaviour {
 
 			// KOR TUS
 			if (gameOver == false) {
-				if (GUI.Button (new Rect (a, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), trueButton, myButtonStyleBlack) && timerstart == false) {
+				if (GUI.Button (new Rect (a, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), trueButton, myButtonStyleTrue) && timerstart == false) {
 					score += 1;
 					gameStart = true;
 					timerstart = true;
@@ -401,7 +401,7 @@ public class game_C : MonoBehaviour {
 				if (timerstart == true) {
 					GUI.DrawTexture (new Rect (a + Screen.width/80*2, Screen.height/128*90, Screen.width/80*36, Screen.height/128*36), trueTexture);
 				}
-				if (GUI.Button (new Rect (b, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), falseButton, myButtonStyleYellow)) {
+				if (GUI.Button (new Rect (b, Screen.height / 128*88, Screen.width/80*40, Screen.height/128*40), falseButton, myButtonStyleFalse)) {
 					falseAns = true;
 					gameOver = true;
 				}

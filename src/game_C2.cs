@@ -214,12 +214,12 @@ public class game_C2 : MonoBehaviour {
 		mylabel3.font = fontZekton;
 		mylabel3.fontStyle = FontStyle.Bold;
 		mylabel3.normal.textColor = Color.black;
-		GUIStyle scoreText = new GUIStyle (GUI.skin.label);
-		scoreText.fontSize = Screen.height / 16;
-		scoreText.alignment = TextAnchor.MiddleRight;
-		scoreText.font = fontZekton;
-		scoreText.fontStyle = FontStyle.Bold;
-		scoreText.normal.textColor = Color.black;
+		GUIStyle timeleftText = new GUIStyle (GUI.skin.label);
+		timeleftText.fontSize = Screen.height / 16;
+		timeleftText.alignment = TextAnchor.MiddleRight;
+		timeleftText.font = fontZekton;
+		timeleftText.fontStyle = FontStyle.Bold;
+		timeleftText.normal.textColor = Color.black;
 		GUIStyle zeroText = new GUIStyle (GUI.skin.label);
 		zeroText.fontSize = Screen.height / 16;
 		zeroText.alignment = TextAnchor.MiddleLeft;
@@ -422,7 +422,7 @@ public class game_C2 : MonoBehaviour {
 		// the word.
 		GUI.Label(new Rect(0,Screen.height / 128 * 37,Screen.width,Screen.height / 128 * 40), ""+result2, mylabel);
 		// Shows the full length of the round for the current score, not the time remaining.
-		GUI.Label(new Rect(0,Screen.height / 128 * 5,Screen.width - Screen.width / 80,Screen.height / 128 * 10), timeleft+" s", scoreText);
+		GUI.Label(new Rect(0,Screen.height / 128 * 5,Screen.width - Screen.width / 80,Screen.height / 128 * 10), timeleft+" s", timeleftText);
 		GUI.Label(new Rect(Screen.width / 80,Screen.height / 128 * 5,Screen.width,Screen.height / 128 * 10), "0 s", zeroText);
 		GUI.Label(new Rect(0,Screen.height / 128 * 10,Screen.width,Screen.height / 128 * 40), ""+score, mylabel3);
 		GUI.DrawTexture(new Rect(0,Screen.height / 128 * 89,Screen.width,Screen.height / 128 * 40), butArea);
